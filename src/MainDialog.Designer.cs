@@ -373,8 +373,8 @@ namespace RensaTix
             this.functionComboBox.DropDownStyle = global::System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.functionComboBox.FormattingEnabled = true;
             this.functionComboBox.Items.AddRange(new object[] {
-            "Copy",
             "Copy and rotate",
+            "Copy",
             "Import Components"});
             this.functionComboBox.Location = new global::System.Drawing.Point(103, 174);
             this.functionComboBox.Name = "functionComboBox";

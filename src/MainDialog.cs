@@ -37,6 +37,7 @@ namespace RensaTix
 
                 localization = new cs_net_lib.CSLocalization("CS_Copy_Objects_(ML004)");
                 localization.Localize(this);
+                ReadFile.Init(this);
 
                 // The sheet list is filled from the path saved with the settings, if there is one.
                 GetSheetNamesFromFile(ref m_fileTextBox, ref sheetComboBox);

@@ -32,11 +32,7 @@ namespace RensaTix
         public static ArrayList ReadSheetsNames(string path)
         {
             ArrayList arrayList = new ArrayList();
-            Type objClassType;
-            // The application is created late-bound from its class id, and a null result is
-            // treated as Excel being unavailable.
-            objClassType = Type.GetTypeFromCLSID(new Guid("00020813-0000-0000-C000-000000000046"));
-            Microsoft.Office.Interop.Excel.Application applicationClass = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(objClassType);
+            Microsoft.Office.Interop.Excel.Application applicationClass = new Microsoft.Office.Interop.Excel.Application();
 
             if (applicationClass == null)
             {
@@ -113,9 +109,7 @@ namespace RensaTix
                     ReadComponentParamOptions(ref paramStringNames, ref paramIntNames, ref paramDoubleNames, '\t', ' ');
                 }
 
-                Type objClassType;
-                objClassType = Type.GetTypeFromCLSID(new Guid("00020813-0000-0000-C000-000000000046"));
-                Microsoft.Office.Interop.Excel.Application applicationClass = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(objClassType);
+                Microsoft.Office.Interop.Excel.Application applicationClass = new Microsoft.Office.Interop.Excel.Application();
 
                 if (applicationClass == null)
                 {

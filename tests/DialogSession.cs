@@ -52,7 +52,7 @@ namespace RensaTix.Tests
         }
 
         /// <summary>
-        /// The macros run, each without its parameters after the first one named.
+        /// The macros run that start with the text.
         /// </summary>
         public string[] Macros(string start)
         {
@@ -73,7 +73,7 @@ namespace RensaTix.Tests
             {
                 Control control = Get<Control>(namesAndValues[i]);
                 ComboBox comboBox = control as ComboBox;
-                if (comboBox != null && comboBox.DropDownStyle == ComboBoxStyle.DropDownList)
+                if (comboBox != null)
                 {
                     comboBox.SelectedIndex = comboBox.Items.IndexOf(namesAndValues[i + 1]);
                 }

@@ -1,6 +1,6 @@
 // Stand-in for Excel and its interop types. Excel is not on this machine and there is no COM,
 // so Workbooks.Open reads the whole file with the ExcelDataReader package (.xls, .xlsx and, as
-// Excel opens those too, .csv). Only the members the dialog calls are here.
+// Excel opens those too, .csv and .txt). Only the members the dialog calls are here.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -41,8 +41,9 @@ namespace Microsoft.Office.Interop.Excel
             object Editable, object Notify, object Converter, object AddToMru)
         {
             Sheets sheets = new Sheets();
+            string extension = Path.GetExtension(Filename).ToLowerInvariant();
             using (FileStream stream = File.Open(Filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-            using (IExcelDataReader reader = Path.GetExtension(Filename).ToLowerInvariant() == ".csv"
+            using (IExcelDataReader reader = extension == ".csv" || extension == ".txt"
                 ? ExcelReaderFactory.CreateCsvReader(stream)
                 : ExcelReaderFactory.CreateReader(stream))
             {
