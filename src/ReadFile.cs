@@ -435,10 +435,8 @@ namespace RensaTix
         {
             try
             {
-                // CodeBase is a file URI, so after GetDirectoryName the first six characters are
-                // the "file:\" prefix. Substring(6) drops it, leaving a local path to
-                // CCPParams.txt beside the assembly.
-                StreamReader streamReader = File.OpenText(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase), "CCPParams.txt").Substring(6));
+                // CCPParams.txt is read from beside the assembly.
+                StreamReader streamReader = File.OpenText(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "CCPParams.txt"));
                 if (streamReader != null)
                 {
                     string line = streamReader.ReadLine();
