@@ -84,6 +84,18 @@ namespace RensaTix.Tests
             }
         }
 
+        /// <summary>
+        /// Answers a file dialog with the path, as a user types it and presses Open.
+        /// </summary>
+        public static Action<Form> Choose(string path)
+        {
+            return delegate (Form fileDialog)
+            {
+                fileDialog.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                fileDialog.Controls.OfType<Button>().First(button => button.Text == "Open").PerformClick();
+            };
+        }
+
         public void Click(string buttonName)
         {
             Get<Button>(buttonName).PerformClick();
