@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Linq;
 using Xunit;
@@ -6,6 +7,19 @@ namespace RensaTix.Tests
 {
     public class ReadFileTests
     {
+        /// <summary>
+        /// Reads beside an open dialog, which answers any message box, and expects none.
+        /// </summary>
+        private static ArrayList Read(Func<ArrayList> read)
+        {
+            using (DialogSession session = new DialogSession())
+            {
+                ArrayList rows = read();
+                Assert.Empty(session.Messages);
+                return rows;
+            }
+        }
+
         private static string[] Points(ArrayList rows)
         {
             return rows.Cast<ExcelRow>().Select(row => row.newPoint.ToString()).ToArray();
@@ -15,7 +29,7 @@ namespace RensaTix.Tests
         public void TextFileRowsGiveThePointAnglesAndNameOfARotatingCopy()
         {
             // Line 0 is a header; lines 1 to 3 are read, split on tabs and spaces.
-            ArrayList rows = ReadFile.ReadTextFile(DialogSession.Data("points.txt"), 1, 3, 0, Const.COPY_ROTATE_FILE, null, '\t', ' ');
+            ArrayList rows = Read(() => ReadFile.ReadTextFile(DialogSession.Data("points.txt"), 1, 3, 0, Const.COPY_ROTATE_FILE, null, '\t', ' '));
 
             Assert.Equal(new[] { "(2.5, 0, 0)", "(5, 1, 0)", "(7.5, 2, 1)" }, Points(rows));
             ExcelRow[] read = rows.Cast<ExcelRow>().ToArray();
@@ -29,7 +43,7 @@ namespace RensaTix.Tests
         [Fact]
         public void WorkbookRowsGiveThePointAndNameOfASimpleCopy()
         {
-            ArrayList rows = ReadFile.ReadExcelFileSheet(DialogSession.Data("points.xls"), 1, 2, 4, 0, 0, Const.SIMPLE_COPY_FILE, null);
+            ArrayList rows = Read(() => ReadFile.ReadExcelFileSheet(DialogSession.Data("points.xls"), 1, 2, 4, 0, 0, Const.SIMPLE_COPY_FILE, null));
 
             Assert.Equal(new[] { "(2.5, 0, 0)", "(5, 1.5, 0)", "(7.5, 3, 1)" }, Points(rows));
             Assert.Equal(new[] { "P1", "P2", "P3" }, rows.Cast<ExcelRow>().Select(row => row.newName));
