@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace RensaTix.Tests
@@ -35,7 +34,7 @@ namespace RensaTix.Tests
                 // 0.01 degrees as two.
                 string slope = (-Math.Atan(0.05) * Const.RAD_TO_DEG).ToString();
                 Assert.Equal(new[] { "90", "1", "-1", "1", "-1", "1", "-1", "90", slope, "45", "1", "-1", "1", "-1" },
-                    session.Macros("*ROTATEOBJECTS").Select(macro => Regex.Match(macro, "ANGLE=([^;]*);").Groups[1].Value));
+                    DialogSession.Values(session.Macros("*ROTATEOBJECTS"), "ANGLE"));
                 Assert.StartsWith("Operation.RunMacro *FILTER_APPLYFILTER", session.Output.Last());
                 Assert.Equal(new[] { "The component could not be inserted.", "Done." }, session.Messages);
             }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace RensaTix.Tests
@@ -8,11 +7,6 @@ namespace RensaTix.Tests
     public class CopyTests
     {
         private const string COPY = "*COPYOBJECTSSTOCOORDINATESINCURRENTORIENTATION";
-
-        private static string[] Points(string[] macros)
-        {
-            return macros.Select(macro => Regex.Match(macro, "\"point\"=([^;]*);").Groups[1].Value).ToArray();
-        }
 
         [Fact]
         public void CopyPutsTheObjectsAtEachRowsScaledPointPlusTheOffset()
@@ -24,7 +18,7 @@ namespace RensaTix.Tests
                 session.Click("okRunButton");
 
                 string[] copies = session.Macros(COPY);
-                Assert.Equal(new[] { "2600 0 0", "5100 1500 0", "7600 3000 1000" }, Points(copies));
+                Assert.Equal(new[] { "2600 0 0", "5100 1500 0", "7600 3000 1000" }, DialogSession.Values(copies, "\"point\""));
                 Assert.All(copies, macro => Assert.Contains("X_COPIES=0;", macro));
                 Assert.All(copies, macro => Assert.EndsWith(";NEW_MARKS=0;KOTISELITYS_SWITCH=0)", macro));
                 Assert.StartsWith("Operation.RunMacro *FILTER_APPLYFILTER", session.Output.Last());
@@ -44,12 +38,12 @@ namespace RensaTix.Tests
                 session.Click("okRunButton");
 
                 string[] copies = session.Macros(COPY);
-                Assert.Equal(new[] { "2.5 0 0", "5 1 0", "7.5 2 1" }, Points(copies));
+                Assert.Equal(new[] { "2.5 0 0", "5 1 0", "7.5 2 1" }, DialogSession.Values(copies, "\"point\""));
                 Assert.All(copies, macro => Assert.Contains("X_COPIES=1;", macro));
                 // Per row: 90 - 0.9 phi, the angle, -atan(slope / 100); an angle under 0.01 as +1 and -1.
                 string slope = (-Math.Atan(0.1) * Const.RAD_TO_DEG).ToString();
                 Assert.Equal(new[] { "1", "-1", "45", slope, "90", "1", "-1", "1", "-1", "45", "30", slope.TrimStart('-') },
-                    session.Macros("*ROTATEOBJECTS").Select(macro => Regex.Match(macro, "ANGLE=([^;]*);").Groups[1].Value));
+                    DialogSession.Values(session.Macros("*ROTATEOBJECTS"), "ANGLE"));
                 Assert.All(session.Macros("*ROTATEOBJECTS"), macro => Assert.EndsWith("TAKE_LOCAL_ROOTS=NO)", macro));
                 Assert.Equal(new[]
                 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace RensaTix.Tests
@@ -57,6 +58,14 @@ namespace RensaTix.Tests
         public string[] Macros(string start)
         {
             return Output.Where(line => line.StartsWith("Operation.RunMacro " + start)).ToArray();
+        }
+
+        /// <summary>
+        /// The value of the parameter in each macro.
+        /// </summary>
+        public static string[] Values(string[] macros, string parameter)
+        {
+            return macros.Select(macro => Regex.Match(macro, Regex.Escape(parameter) + "=([^;]*);").Groups[1].Value).ToArray();
         }
 
         public T Get<T>(string name) where T : Control
