@@ -1,7 +1,8 @@
 // Stand-in for the host's model API (part of the Tekla.Structures stand-in). The open model is
 // the text file named by TS_MODEL: one object a line, "Grid" a grid and any other text a part
 // of that name, with ids 1, 2, 3... in file order and every object selected. The model stays in
-// memory for the process; macros are not run, so they never add objects to it.
+// memory for the process; the copy macro is the one macro carried out: it adds a copy of each
+// selected object.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -85,6 +86,30 @@ namespace Tekla.Structures.Model
         public bool CommitChanges()
         {
             return true;
+        }
+
+        /// <summary>
+        /// Adds a copy of each selected object with the next ids, in selection order: a part of
+        /// the same name for a part, a grid for a grid.
+        /// </summary>
+        internal static void CopySelected()
+        {
+            foreach (ModelObject original in Selected.ToArray())
+            {
+                Part part = original as Part;
+                ModelObject copy = new Grid();
+                string name = "Grid";
+                if (part != null)
+                {
+                    Part partCopy = new Part();
+                    partCopy.Name = part.Name;
+                    copy = partCopy;
+                    name = part.Name;
+                }
+                copy.Identifier = new Identifier(NextId++);
+                Objects.Add(copy);
+                Console.WriteLine("Copy " + copy.Identifier.ID + " of " + original.Identifier.ID + " " + name);
+            }
         }
     }
 
@@ -286,7 +311,7 @@ namespace Tekla.Structures.Model.Operations
     {
         /// <summary>
         /// Prints each line of the macro file, read from the macros/modeling folder of the first
-        /// XS_PROJECT folder.
+        /// XS_PROJECT folder. A copy macro line also copies the selected objects.
         /// </summary>
         public static bool RunMacro(string fileName)
         {
@@ -300,6 +325,10 @@ namespace Tekla.Structures.Model.Operations
             foreach (string line in File.ReadAllLines(path))
             {
                 Console.WriteLine("Operation.RunMacro " + line);
+                if (line.StartsWith("*COPYOBJECTSSTOCOORDINATESINCURRENTORIENTATION"))
+                {
+                    Model.CopySelected();
+                }
             }
             return true;
         }
@@ -316,7 +345,8 @@ namespace Tekla.Structures.Model.UI
         }
 
         /// <summary>
-        /// Makes the given objects the selection. Entries that are not model objects are skipped.
+        /// Makes the given objects the selection, each once. Entries that are not model objects
+        /// are skipped.
         /// </summary>
         public bool Select(System.Collections.ArrayList modelObjects)
         {
@@ -324,7 +354,7 @@ namespace Tekla.Structures.Model.UI
             foreach (object item in modelObjects)
             {
                 ModelObject modelObject = item as ModelObject;
-                if (modelObject != null)
+                if (modelObject != null && !Model.Selected.Contains(modelObject))
                 {
                     Model.Selected.Add(modelObject);
                 }

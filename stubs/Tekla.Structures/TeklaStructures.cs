@@ -1,6 +1,6 @@
 // Stand-in for the CAD host's .NET API (namespace Tekla.Structures and below). No registry
-// serves it, so this project holds only the members the dialog calls. It does not run a model
-// or macros: it keeps the model read from the file named by TS_MODEL in memory and prints each
+// serves it, so this project holds only the members the dialog calls. It keeps the model read
+// from the file named by TS_MODEL in memory, carries out one macro, the copy, and prints each
 // change it is asked for as one line on standard output.
 using System;
 
