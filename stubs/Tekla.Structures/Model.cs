@@ -43,21 +43,29 @@ namespace Tekla.Structures.Model
                 {
                     continue;
                 }
-                ModelObject modelObject;
-                if (text == "Grid")
-                {
-                    modelObject = new Grid();
-                }
-                else
-                {
-                    Part part = new Part();
-                    part.Name = text;
-                    modelObject = part;
-                }
-                modelObject.Identifier = new Identifier(NextId++);
-                Objects.Add(modelObject);
-                Selected.Add(modelObject);
+                Selected.Add(AddObject(text));
             }
+        }
+
+        /// <summary>
+        /// Adds a grid for the text "Grid", any other text a part of that name, with the next id.
+        /// </summary>
+        private static ModelObject AddObject(string text)
+        {
+            ModelObject modelObject;
+            if (text == "Grid")
+            {
+                modelObject = new Grid();
+            }
+            else
+            {
+                Part part = new Part();
+                part.Name = text;
+                modelObject = part;
+            }
+            modelObject.Identifier = new Identifier(NextId++);
+            Objects.Add(modelObject);
+            return modelObject;
         }
 
         public bool GetConnectionStatus()
@@ -97,17 +105,8 @@ namespace Tekla.Structures.Model
             foreach (ModelObject original in Selected.ToArray())
             {
                 Part part = original as Part;
-                ModelObject copy = new Grid();
-                string name = "Grid";
-                if (part != null)
-                {
-                    Part partCopy = new Part();
-                    partCopy.Name = part.Name;
-                    copy = partCopy;
-                    name = part.Name;
-                }
-                copy.Identifier = new Identifier(NextId++);
-                Objects.Add(copy);
+                string name = part != null ? part.Name : "Grid";
+                ModelObject copy = AddObject(name);
                 Console.WriteLine("Copy " + copy.Identifier.ID + " of " + original.Identifier.ID + " " + name);
             }
         }
