@@ -94,14 +94,20 @@ namespace RensaTix.Tests
         }
 
         /// <summary>
-        /// Answers a file dialog with the path, as a user types it and presses Open.
+        /// Answers a file dialog as a user who browses there: types the file's folder and presses Open,
+        /// so that the dialog goes there from whatever folder it opened in, then types the path and presses Open.
         /// </summary>
         public static Action<Form> Choose(string path)
         {
             return delegate (Form fileDialog)
             {
-                fileDialog.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                fileDialog.Controls.OfType<Button>().First(button => button.Text == "Open").PerformClick();
+                ComboBox name = fileDialog.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown);
+                Button open = fileDialog.Controls.OfType<Button>().First(button => button.Text == "Open");
+                foreach (string typed in new[] { Path.GetDirectoryName(path), path })
+                {
+                    name.Text = typed;
+                    open.PerformClick();
+                }
             };
         }
 
