@@ -231,6 +231,7 @@ namespace RensaTix
                 if (grid != null)
                 {
                     grid.Delete();//delete grid line
+                    obj.RemoveAt(n);
                     n--;
                 }
             }
@@ -571,10 +572,12 @@ namespace RensaTix
                 if (lastColumn < firstColumn)
                 {
                     MessageBox.Show(localization.GetText("#defBeginIndexError"));
+                    return;
                 }
                 else if (firstColumn < 27)
                 {
                     MessageBox.Show(localization.GetText("#defColumnMustBeAbove26") + ".");
+                    return;
                 }
             }
             catch (Exception exeption)
@@ -699,6 +702,11 @@ namespace RensaTix
                 for (int i = 0; i < selectedObject.ccpParameters.Count; i++)
                 {
                     string parameterValue = selectedObject.ccpParameters[i] as string;
+                    // A blank cell leaves the attribute as the standard file set it.
+                    if (parameterValue == "")
+                    {
+                        continue;
+                    }
                     // Parameter i is paired with the type read for column i. Type 0 is set as a
                     // string, 1 as a double and 2 as an int; any other type is skipped.
                     CCPParamterType parameterType = parametersTypes[i] as CCPParamterType;
@@ -719,11 +727,11 @@ namespace RensaTix
             catch (Exception)
             {
             }
-            // The component object is returned even when Insert fails, and the caller uses its
-            // Identifier.
+            // Null is returned when Insert fails, so the caller skips the row.
             if (!component.Insert())
             {
                 MessageBox.Show(localization.GetText("#defDefaultComponentError"));
+                return null;
             }
             else
             {
@@ -1033,7 +1041,7 @@ namespace RensaTix
         /// <param name="unit"> Millimeter multiplier</param>
         private void DrawPosition(Point potition, double unit)
         {
-            string cmd = "*UM STPhelper AddMarkToDrawingView(" + (potition.X * unit).ToString().Replace(',', '.') + "; " + (potition.Y * unit).ToString().Replace(',', '.') + ", " + (potition.Z * unit).ToString().Replace(',', '.') + ")";
+            string cmd = "*UM STPhelper AddMarkToDrawingView(" + (potition.X * unit).ToString().Replace(',', '.') + ", " + (potition.Y * unit).ToString().Replace(',', '.') + ", " + (potition.Z * unit).ToString().Replace(',', '.') + ")";
             AddCmd(cmd);
         }
 

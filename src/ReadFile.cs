@@ -161,18 +161,14 @@ namespace RensaTix
                                         {
                                             // Parameter columns start two to the right of
                                             // firstColumn, after the name column and the standard
-                                            // column. Names are appended to the caller's list, and
-                                            // blank header cells are skipped.
+                                            // column. Names are appended to the caller's list, one
+                                            // for each column, so a blank header cell keeps its place.
                                             for (int columnC = firstColumn + 2; columnC <= lastColumn; columnC++)
                                             {
                                                 cell = ((Range)workSheet.Cells[rowC, columnC]);
-                                                string cellText = cell.Text.Trim();
-                                                if (cellText != "")
-                                                {
-                                                    CCPParamterType ccpParamType = new CCPParamterType();
-                                                    ccpParamType.name = cell.Text.Trim();
-                                                    ccpParameterTypes.Add(ccpParamType);
-                                                }
+                                                CCPParamterType ccpParamType = new CCPParamterType();
+                                                ccpParamType.name = cell.Text.Trim();
+                                                ccpParameterTypes.Add(ccpParamType);
                                             }
                                         }
                                         else if (rowC == 2 && copyType == Const.IMPORT_COMPONENTS_FILE)
@@ -292,15 +288,13 @@ namespace RensaTix
                                                         excelRow.ccpStandard = cell.Text.Trim();
                                                     }
 
-                                                    // Blank parameter cells are skipped, so the list
-                                                    // holds only the non-empty values in column order.
+                                                    // The list holds one value for each parameter
+                                                    // column, "" for a blank cell, so value i stays
+                                                    // with the name and type of column i.
                                                     for (int columnC = firstColumn + 2; columnC <= lastColumn; columnC++)
                                                     {
                                                         cell = ((Range)workSheet.Cells[rowC, columnC]);
-                                                        if (cell.Text.Trim() != "")
-                                                        {
-                                                            excelRow.ccpParameters.Add(cell.Text.Trim());
-                                                        }
+                                                        excelRow.ccpParameters.Add(cell.Text.Trim());
                                                     }
 
                                                 }
@@ -435,8 +429,8 @@ namespace RensaTix
         {
             try
             {
-                // CCPParams.txt is read from beside the assembly.
-                StreamReader streamReader = File.OpenText(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "CCPParams.txt"));
+                // CCPParams.txt is read from beside the assembly, and closed even when a line throws.
+                using (StreamReader streamReader = File.OpenText(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "CCPParams.txt")))
                 if (streamReader != null)
                 {
                     string line = streamReader.ReadLine();
@@ -471,7 +465,6 @@ namespace RensaTix
                         line = streamReader.ReadLine();
                     }
                 }
-                streamReader.Close();
             }
             catch (Exception ex)
             {

@@ -27,16 +27,30 @@ namespace RensaTix.Tests
 
                 Assert.Equal(new[]
                 {
-                    "Component.Insert 4 Stiffener number=-1 attributes=standard input=(0, 0, 0) (0, 0, 1000) origin=(1000, 2010, 0) set: plate_height=150 plate_profile=\"PL10*100\"",
+                    "Component.Insert 4 Stiffener number=-1 attributes=standard input=(0, 0, 0) (0, 0, 1000) origin=(1000, 2010, 0) set: plate_profile=\"PL10*100\"",
                     "Component.Insert 5 Base plate number=-1 attributes=heavy input=(0, 0, 0) (0, 0, 1000) origin=(3000, 2010, 0) set: plate_height=250.5 plate_profile=\"PL20*200\"",
                 }, session.Output.Where(line => line.StartsWith("Component.Insert")));
-                // Three rotations a row, the row without a component name included, each under
-                // 0.01 degrees as two.
-                string slope = (-Math.Atan(0.05) * Const.RAD_TO_DEG).ToString();
-                Assert.Equal(new[] { "90", "1", "-1", "1", "-1", "1", "-1", "90", slope, "45", "1", "-1", "1", "-1" },
+                // Three rotations a row, each under 0.01 degrees as two; the row without a component
+                // name is skipped.
+                Assert.Equal(new[] { "90", "1", "-1", "1", "-1", "45", "1", "-1", "1", "-1" },
                     DialogSession.Values(session.Macros("*ROTATEOBJECTS"), "ANGLE"));
                 Assert.StartsWith("Operation.RunMacro *FILTER_APPLYFILTER", session.Output.Last());
                 Assert.Equal(new[] { "The component could not be inserted.", "Done." }, session.Messages);
+            }
+        }
+
+        [Theory]
+        [InlineData("27", "26", "The last column must not be before the first column.")]
+        [InlineData("26", "30", "The first column must be 27 or more.")]
+        public void ColumnsOutOfBoundsStopTheImportWithTheirMessage(string first, string last, string message)
+        {
+            using (DialogSession session = ImportComponents())
+            {
+                session.Set("firstColumnTextBox", first, "lastColumnTextBox", last);
+                session.Click("okRunButton");
+
+                Assert.Equal(new[] { message }, session.Messages);
+                Assert.DoesNotContain(session.Output, line => line.StartsWith("Component.Insert"));
             }
         }
 

@@ -60,11 +60,11 @@ namespace RensaTix.Tests
                 Assert.Equal(new[]
                 {
                     "Operation.RunMacro *UM STPhelper ClearMarks()",
-                    "Operation.RunMacro *UM STPhelper AddMarkToDrawingView(2.5; 0, 0)",
+                    "Operation.RunMacro *UM STPhelper AddMarkToDrawingView(2.5, 0, 0)",
                     "GraphicsDrawer.DrawLineSegment (2.5, 0, 0) (5, 1, 0)",
-                    "Operation.RunMacro *UM STPhelper AddMarkToDrawingView(5; 1, 0)",
+                    "Operation.RunMacro *UM STPhelper AddMarkToDrawingView(5, 1, 0)",
                     "GraphicsDrawer.DrawLineSegment (5, 1, 0) (7.5, 2, 1)",
-                    "Operation.RunMacro *UM STPhelper AddMarkToDrawingView(7.5; 2, 1)",
+                    "Operation.RunMacro *UM STPhelper AddMarkToDrawingView(7.5, 2, 1)",
                     "Operation.RunMacro *UM STPhelper RedrawMarks()",
                 }, session.Output.SkipWhile(line => !line.Contains("ClearMarks")).Take(7));
                 Assert.Equal(new[] { "Done." }, session.Messages);
