@@ -36,8 +36,14 @@ namespace RensaTix.Tests
                     window = XDoTool("search --name \"No open model\"");
                 }
                 Assert.NotEqual("", window);
-                XDoTool("key Return");
-                Assert.True(program.WaitForExit(30000));
+                // The window can be found before it takes the keyboard, so Return is pressed each
+                // second until the program ends.
+                for (int tries = 0; tries < 30 && !program.HasExited; tries++)
+                {
+                    XDoTool("key Return");
+                    program.WaitForExit(1000);
+                }
+                Assert.True(program.HasExited);
                 Assert.Equal(255, program.ExitCode);
             }
         }
